@@ -650,9 +650,8 @@ namespace CompressImages
                                     await isFileReadyAsync(fileInfo.FullName);
                                     fileInfo.Refresh();
                                     textBoxConsole.AppendText(Environment.NewLine);
-                                    skipResults = true;
                                     singleFramed = false;
-                                    dataGridViewFiles.Rows.RemoveAt(rowIndex);
+                                    dataGridViewFiles.Rows[rowIndex].Cells["FilePath"].Value = filePath;
                                 }
 
                                 // print subsequent frames to the bottom of the grid
