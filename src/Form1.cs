@@ -248,6 +248,7 @@ namespace CompressImages
                         });
                     }
                 });
+                labelSearchStatus.Text = "Ready";
             }
             catch (Exception ex)
             {
@@ -255,7 +256,6 @@ namespace CompressImages
             }
             finally {
                 unlockApp();
-                labelSearchStatus.Text = "Ready";
             }
         }
 
@@ -765,7 +765,7 @@ namespace CompressImages
                 if (!skipResults)
                 {
                     ImageDimensions newDimensions = getImageDimensions(filePath);
-                    if (dimensions.HasDimensions())
+                    if (newDimensions.HasDimensions())
                     {
                         dataGridViewFiles.Rows[rowIndex].Cells[1].Value = newDimensions.Width.ToString();
                         dataGridViewFiles.Rows[rowIndex].Cells[2].Value = newDimensions.Height.ToString();
@@ -873,7 +873,7 @@ namespace CompressImages
             try
             {
                 // Determine the new PNG file path
-                string newFilePath = fileInfo.FullName.Replace(".gif", ".png");
+                string newFilePath = System.IO.Path.ChangeExtension(fileInfo.FullName, ".png");
 
                 // Prepare the command
                 string command = "";
@@ -911,11 +911,11 @@ namespace CompressImages
             {
                 string newFilePath = null;
                 if (radioButtonBmpToJpg.Checked) {
-                    newFilePath = fileInfo.FullName.Replace(".bmp", ".jpg");
+                    newFilePath = System.IO.Path.ChangeExtension(fileInfo.FullName, ".jpg");
                     string command = $"convert.exe \"{fileInfo.FullName}\" \"{newFilePath}\"";
                     await executeProcessAsync("cmd.exe", $"/c {command}");
                 } else if (radioButtonBmpToPng.Checked) {
-                    newFilePath = fileInfo.FullName.Replace(".bmp", ".png");
+                    newFilePath = System.IO.Path.ChangeExtension(fileInfo.FullName, ".png");
                     string command = $"convert.exe \"{fileInfo.FullName}\" \"{newFilePath}\"";
                     await executeProcessAsync("cmd.exe", $"/c {command}");
                 }
@@ -1167,7 +1167,7 @@ namespace CompressImages
                 if (maxFileSizeKB > 0 && fileInfo.Length > maxFileSizeKB * 1024)
                 {
                     // Apply max-size setting directly
-                    command = $"jpegoptim.exe --quiet --force --overwrite --max={maxFileSizeKB}k \"{fileInfo.FullName}\"";
+                    command = $"jpegoptim.exe --quiet --force --overwrite --size={maxFileSizeKB}k \"{fileInfo.FullName}\"";
                 } else {
                     command = $"jpegoptim.exe --quiet --force --overwrite \"{fileInfo.FullName}\"";
                 }

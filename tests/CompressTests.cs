@@ -85,10 +85,13 @@ namespace CompressImages.Tests
             using (var driver = new FormDriver())
             {
                 string gif = driver.Magick("animation.gif", "-size 30x20 xc:red xc:lime xc:blue");
+                string upperCaseGif = driver.Magick("UPPER.GIF", "-size 30x20 xc:red xc:lime");
                 Check(driver, "checkBoxGifToPng");
-                Compress(driver, gif);
+                Compress(driver, gif, upperCaseGif);
                 string png = Path.Combine(driver.Folder, "animation.png");
                 Assert.Equal(png, driver.Cell(0, "FilePath"));
+                Assert.Equal(Path.Combine(driver.Folder, "UPPER.png"), driver.Cell(1, "FilePath"));
+                using (var image = Image.FromFile(upperCaseGif)) Assert.Equal(2, image.GetFrameCount(System.Drawing.Imaging.FrameDimension.Time));
                 using (var image = new Bitmap(png)) Assert.Equal(Color.Red.ToArgb(), image.GetPixel(0, 0).ToArgb());
 
                 Check(driver, "checkBoxGifToPngAllFrames");
@@ -109,9 +112,12 @@ namespace CompressImages.Tests
             {
                 string first = driver.Magick("first.bmp", "-size 30x20 xc:red");
                 string second = driver.Magick("second.bmp", "-size 30x20 xc:red");
+                string upperCaseBmp = driver.Magick("UPPER.BMP", "-size 30x20 xc:red");
                 Check(driver, "checkBoxConvertBmp");
-                Compress(driver, first);
+                Compress(driver, first, upperCaseBmp);
                 Assert.Equal(Path.Combine(driver.Folder, "first.jpg"), driver.Cell(0, "FilePath"));
+                Assert.Equal(Path.Combine(driver.Folder, "UPPER.jpg"), driver.Cell(1, "FilePath"));
+                using (var image = Image.FromFile(upperCaseBmp)) Assert.Equal(System.Drawing.Imaging.ImageFormat.Bmp, image.RawFormat);
                 using (var image = Image.FromFile(driver.Cell(0, "FilePath"))) Assert.Equal(System.Drawing.Imaging.ImageFormat.Jpeg, image.RawFormat);
 
                 driver.Get<RadioButton>("radioButtonBmpToPng").Checked = true;

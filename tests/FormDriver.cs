@@ -50,7 +50,7 @@ namespace CompressImages.Tests
         public string Magick(string name, string arguments)
         {
             string path = Path.Combine(Folder, name);
-            string output = (path.EndsWith(".bmp") ? "BMP3:" : "") + path;
+            string output = (path.EndsWith(".bmp", StringComparison.OrdinalIgnoreCase) ? "BMP3:" : "") + path;
             using (var process = Process.Start(new ProcessStartInfo("convert", arguments + " \"" + output + "\"") { UseShellExecute = false }))
                 process.WaitForExit();
             return path;
