@@ -7,8 +7,6 @@ using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Diagnostics;
 using System.Windows.Forms;
-using Color = System.Drawing.Color;
-using SDImage = System.Drawing.Image;
 
 namespace CompressImages
 {
@@ -399,7 +397,7 @@ namespace CompressImages
         {
             try
             {
-                using (var img = SDImage.FromFile(imagePath))
+                using (var img = Image.FromFile(imagePath))
                 {
                     return new ImageDimensions(img.Width, img.Height);
                 }
