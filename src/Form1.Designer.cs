@@ -1,7 +1,3 @@
-using CompressImages.Properties;
-using System.IO;
-using System.Text.RegularExpressions;
-
 namespace CompressImages
 {
     partial class Form1
