@@ -680,7 +680,7 @@ namespace CompressImages
                                         dataGridViewFiles.Rows[newRowIndex].Cells[2].Value = frameDimensions.Height.ToString();
                                     }
                                     long newFileSize = frameFileInfo.Length;
-                                    double frameFileSavings = (double)(frameFileSize - newFileSize) / (double)frameFileSize * 100;
+                                    double frameFileSavings = (double)(frameFileSize - newFileSize) / frameFileSize * 100;
                                     dataGridViewFiles.Rows[newRowIndex].Cells[3].Value = newFileSize.ToString();
                                     dataGridViewFiles.Rows[newRowIndex].Cells[4].Value = string.Format("{0:N2}%", frameFileSavings);
                                     textBoxConsole.AppendText(Environment.NewLine);
@@ -770,7 +770,7 @@ namespace CompressImages
                     }
 
                     long newFileSize = fileInfo.Length;
-                    double savings = (double)(fileSize - newFileSize) / (double)fileSize * 100;
+                    double savings = (double)(fileSize - newFileSize) / fileSize * 100;
                     dataGridViewFiles.Rows[rowIndex].Cells[3].Value = newFileSize.ToString();
                     dataGridViewFiles.Rows[rowIndex].Cells[4].Value = string.Format("{0:N2}%", savings);
 
@@ -955,7 +955,7 @@ namespace CompressImages
                 
                 if (originalFileSizeKB > fileSizeKB)
                 {
-                    double savings = (double)(fileSize - newFileSize) / (double)fileSize * 100;
+                    double savings = (double)(fileSize - newFileSize) / fileSize * 100;
                     textBoxConsole.AppendText($": {originalFileSizeKB:N2} KB => {fileSizeKB:N2} KB ({savings:N2}%){Environment.NewLine}");
                     Application.DoEvents();
                 }
@@ -1013,7 +1013,7 @@ namespace CompressImages
 
                 if (originalFileSizeKB > newFileSizeKB)
                 {
-                    double savings = (double)(fileSize - newFileSize) / (double)fileSize * 100;
+                    double savings = (double)(fileSize - newFileSize) / fileSize * 100;
                     textBoxConsole.AppendText($": {originalFileSizeKB:N2} KB => {newFileSizeKB:N2} KB ({savings:N2}%){Environment.NewLine}");
                     Application.DoEvents();
                 }
@@ -1203,7 +1203,7 @@ namespace CompressImages
 
                 if (originalFileSizeKB > newFileSizeKB)
                 {
-                    double savings = (double)(fileSize - newFileSize) / (double)fileSize * 100;
+                    double savings = (double)(fileSize - newFileSize) / fileSize * 100;
                     textBoxConsole.AppendText($": {originalFileSizeKB:N2} KB => {newFileSizeKB:N2} KB ({savings:N2}%){Environment.NewLine}");
                 }
 
