@@ -52,9 +52,9 @@ namespace CompressImages
             this.buttonPathsClear = new System.Windows.Forms.Button();
             this.buttonAddPaths = new System.Windows.Forms.Button();
             this.buttonAddFiles = new System.Windows.Forms.Button();
-            this.panelSettings = new System.Windows.Forms.Panel();
-            this.textBoxConsole = new System.Windows.Forms.TextBox();
             this.panelConsole = new System.Windows.Forms.Panel();
+            this.textBoxConsole = new System.Windows.Forms.TextBox();
+            this.panelSettings = new System.Windows.Forms.Panel();
             this.labelStatus = new System.Windows.Forms.Label();
             this.button1mMaxSize = new System.Windows.Forms.Button();
             this.button500kMaxSize = new System.Windows.Forms.Button();
@@ -86,8 +86,8 @@ namespace CompressImages
             this.panelSearch.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxSearchDivider)).BeginInit();
             this.panelPaths.SuspendLayout();
-            this.panelSettings.SuspendLayout();
             this.panelConsole.SuspendLayout();
+            this.panelSettings.SuspendLayout();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -338,15 +338,15 @@ namespace CompressImages
             this.buttonAddFiles.UseVisualStyleBackColor = true;
             this.buttonAddFiles.Click += new System.EventHandler(this.buttonAddFiles_Click);
             // 
-            // panelSettings
+            // panelConsole
             // 
-            this.panelSettings.Controls.Add(this.textBoxConsole);
-            this.panelSettings.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.panelSettings.Location = new System.Drawing.Point(0, 537);
-            this.panelSettings.Name = "panelSettings";
-            this.panelSettings.Padding = new System.Windows.Forms.Padding(8, 0, 8, 8);
-            this.panelSettings.Size = new System.Drawing.Size(784, 120);
-            this.panelSettings.TabIndex = 14;
+            this.panelConsole.Controls.Add(this.textBoxConsole);
+            this.panelConsole.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panelConsole.Location = new System.Drawing.Point(0, 537);
+            this.panelConsole.Name = "panelConsole";
+            this.panelConsole.Padding = new System.Windows.Forms.Padding(8, 0, 8, 8);
+            this.panelConsole.Size = new System.Drawing.Size(784, 120);
+            this.panelConsole.TabIndex = 14;
             // 
             // textBoxConsole
             // 
@@ -361,38 +361,38 @@ namespace CompressImages
             this.textBoxConsole.TabIndex = 2;
             this.textBoxConsole.WordWrap = false;
             // 
-            // panelConsole
+            // panelSettings
             // 
-            this.panelConsole.Controls.Add(this.checkBoxGifToPngAllFrames);
-            this.panelConsole.Controls.Add(this.labelStatus);
-            this.panelConsole.Controls.Add(this.button1mMaxSize);
-            this.panelConsole.Controls.Add(this.button500kMaxSize);
-            this.panelConsole.Controls.Add(this.button200kMaxSize);
-            this.panelConsole.Controls.Add(this.buttonClearMaxSize);
-            this.panelConsole.Controls.Add(this.buttonSeoMaxSize);
-            this.panelConsole.Controls.Add(this.textBoxMaxSize);
-            this.panelConsole.Controls.Add(this.LabelMaxSize);
-            this.panelConsole.Controls.Add(this.checkBoxBackup);
-            this.panelConsole.Controls.Add(this.buttonSubmit);
-            this.panelConsole.Controls.Add(this.checkBoxMaxSize);
-            this.panelConsole.Controls.Add(this.buttonWatch);
-            this.panelConsole.Controls.Add(this.buttonDvd);
-            this.panelConsole.Controls.Add(this.button16by9);
-            this.panelConsole.Controls.Add(this.button4by3);
-            this.panelConsole.Controls.Add(this.textBoxAspectRatio2);
-            this.panelConsole.Controls.Add(this.textBoxAspectRatio);
-            this.panelConsole.Controls.Add(this.textBoxMaxY);
-            this.panelConsole.Controls.Add(this.checkBoxResizeLock);
-            this.panelConsole.Controls.Add(this.textBoxMaxX);
-            this.panelConsole.Controls.Add(this.checkBoxGifToPng);
-            this.panelConsole.Controls.Add(this.panel1);
-            this.panelConsole.Controls.Add(this.checkBoxConvertBmp);
-            this.panelConsole.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.panelConsole.Location = new System.Drawing.Point(0, 380);
-            this.panelConsole.Name = "panelConsole";
-            this.panelConsole.Padding = new System.Windows.Forms.Padding(8);
-            this.panelConsole.Size = new System.Drawing.Size(784, 157);
-            this.panelConsole.TabIndex = 15;
+            this.panelSettings.Controls.Add(this.checkBoxGifToPngAllFrames);
+            this.panelSettings.Controls.Add(this.labelStatus);
+            this.panelSettings.Controls.Add(this.button1mMaxSize);
+            this.panelSettings.Controls.Add(this.button500kMaxSize);
+            this.panelSettings.Controls.Add(this.button200kMaxSize);
+            this.panelSettings.Controls.Add(this.buttonClearMaxSize);
+            this.panelSettings.Controls.Add(this.buttonSeoMaxSize);
+            this.panelSettings.Controls.Add(this.textBoxMaxSize);
+            this.panelSettings.Controls.Add(this.LabelMaxSize);
+            this.panelSettings.Controls.Add(this.checkBoxBackup);
+            this.panelSettings.Controls.Add(this.buttonSubmit);
+            this.panelSettings.Controls.Add(this.checkBoxMaxSize);
+            this.panelSettings.Controls.Add(this.buttonWatch);
+            this.panelSettings.Controls.Add(this.buttonDvd);
+            this.panelSettings.Controls.Add(this.button16by9);
+            this.panelSettings.Controls.Add(this.button4by3);
+            this.panelSettings.Controls.Add(this.textBoxAspectRatio2);
+            this.panelSettings.Controls.Add(this.textBoxAspectRatio);
+            this.panelSettings.Controls.Add(this.textBoxMaxY);
+            this.panelSettings.Controls.Add(this.checkBoxResizeLock);
+            this.panelSettings.Controls.Add(this.textBoxMaxX);
+            this.panelSettings.Controls.Add(this.checkBoxGifToPng);
+            this.panelSettings.Controls.Add(this.panel1);
+            this.panelSettings.Controls.Add(this.checkBoxConvertBmp);
+            this.panelSettings.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panelSettings.Location = new System.Drawing.Point(0, 380);
+            this.panelSettings.Name = "panelSettings";
+            this.panelSettings.Padding = new System.Windows.Forms.Padding(8);
+            this.panelSettings.Size = new System.Drawing.Size(784, 157);
+            this.panelSettings.TabIndex = 15;
             // 
             // labelStatus
             // 
@@ -663,8 +663,8 @@ namespace CompressImages
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(784, 657);
             this.Controls.Add(this.panelPaths);
-            this.Controls.Add(this.panelConsole);
             this.Controls.Add(this.panelSettings);
+            this.Controls.Add(this.panelConsole);
             this.Controls.Add(this.panelSearch);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MinimumSize = new System.Drawing.Size(800, 696);
@@ -677,10 +677,10 @@ namespace CompressImages
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxSearchDivider)).EndInit();
             this.panelPaths.ResumeLayout(false);
             this.panelPaths.PerformLayout();
-            this.panelSettings.ResumeLayout(false);
-            this.panelSettings.PerformLayout();
             this.panelConsole.ResumeLayout(false);
             this.panelConsole.PerformLayout();
+            this.panelSettings.ResumeLayout(false);
+            this.panelSettings.PerformLayout();
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             this.ResumeLayout(false);
@@ -704,8 +704,8 @@ namespace CompressImages
         private System.Windows.Forms.DataGridView dataGridViewFiles;
         private System.Windows.Forms.Panel panelSearch;
         private System.Windows.Forms.Panel panelPaths;
-        private System.Windows.Forms.Panel panelSettings;
         private System.Windows.Forms.Panel panelConsole;
+        private System.Windows.Forms.Panel panelSettings;
         private System.Windows.Forms.DataGridViewTextBoxColumn FilePath;
         private System.Windows.Forms.DataGridViewTextBoxColumn ImageWidth;
         private System.Windows.Forms.DataGridViewTextBoxColumn ImageHeight;

@@ -181,8 +181,8 @@ namespace CompressImages
         {
             appLocked = true;
             panelPaths.Enabled = false;
-            panelSettings.Enabled = false;
             panelConsole.Enabled = false;
+            panelSettings.Enabled = false;
             buttonAddFolders.Enabled = false;
             buttonSearchClear.Enabled = false;
             checkBoxIncludeSubFolders.Enabled = false;
@@ -193,8 +193,8 @@ namespace CompressImages
         {
             appLocked = false;
             panelPaths.Enabled = true;
-            panelSettings.Enabled = true;
             panelConsole.Enabled = true;
+            panelSettings.Enabled = true;
             buttonAddFolders.Enabled = true;
             buttonSearchClear.Enabled = true;
             checkBoxIncludeSubFolders.Enabled = true;
