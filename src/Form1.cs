@@ -374,8 +374,8 @@ namespace CompressImages
             ImageDimensions dimensions = getImageDimensions(path);
             if (dimensions.HasDimensions())
             {
-                dataGridViewFiles.Rows[rowIndex].Cells["ImageWidth"].Value = dimensions.Width.ToString(); ;
-                dataGridViewFiles.Rows[rowIndex].Cells["ImageHeight"].Value = dimensions.Height.ToString(); ;
+                dataGridViewFiles.Rows[rowIndex].Cells["ImageWidth"].Value = dimensions.Width.ToString();
+                dataGridViewFiles.Rows[rowIndex].Cells["ImageHeight"].Value = dimensions.Height.ToString();
             }
         }
 
